@@ -30,16 +30,16 @@ namespace HiccupsLatest
         public ObjectAmmoDisplay(Vector2 Init_Center)
         {
             Center = Init_Center;
-            CenterColor = Color.TransparentBlack;
-            OutsideColor = Color.TransparentBlack;
+            CenterColor = Color.Transparent;
+            OutsideColor = Color.Transparent;
 
             Width = 5;
             Height = 4;
 
             // Stays transparent so that only the label text shows.
             AmmoNumberImage = new XNACS1Rectangle(Init_Center, 4, 4);
-            AmmoNumberImage.CenterColor = Color.TransparentBlack;
-            AmmoNumberImage.OutsideColor = Color.TransparentBlack;
+            AmmoNumberImage.CenterColor = Color.Transparent;
+            AmmoNumberImage.OutsideColor = Color.Transparent;
         }
         #endregion
 

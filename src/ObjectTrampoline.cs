@@ -36,8 +36,8 @@ namespace HiccupsLatest
             Width = 10;
             Height = 5;
 
-            CenterColor = Color.TransparentWhite;
-            OutsideColor = Color.TransparentWhite;
+            CenterColor = Color.Transparent;
+            OutsideColor = Color.Transparent;
 
             // The visible trampoline is this separate rectangle; the object itself is drawn
             // transparent.

@@ -3,7 +3,6 @@
 
 namespace HiccupsLatest
 {
-#if WINDOWS || XBOX
     static class Program
     {
         /// <summary>
@@ -17,5 +16,4 @@ namespace HiccupsLatest
             }
         }
     }
-#endif
 }
