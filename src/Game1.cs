@@ -114,12 +114,15 @@ namespace HiccupsLatest
             // cannot skip both screens.
             if (InSplashScreen)
             {
+                // Only a press made on Start Game starts the game: the press that leaves the
+                // instructions lands on Start Game in this same frame.
+                bool onStartGame = splash.selectOption == SplashScreen.SelectOption.InSplash_StartGame;
                 // The menu owns the level choice while it is showing, so CurrentLevel follows the
                 // current selection every frame.
                 CurrentLevel = splash.UpdateSplash();
 
                 //Wait until a button has been clicked
-                if (splash.selectOption == SplashScreen.SelectOption.InSplash_StartGame
+                if (onStartGame
                     && (GamePad.ButtonXClicked() || GamePad.ButtonStartClicked()))
                 {
                     // Clears the menu sprites before the intro card's background is set.
