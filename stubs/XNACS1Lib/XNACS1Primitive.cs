@@ -49,7 +49,7 @@ namespace XNACS1Lib
             get { return rotateAngle; }
             set
             {
-                double turn = MathHelper.ToRadians(value - rotateAngle);
+                double turn = (value - rotateAngle) * Math.PI / 180;
                 velocityDirection = new Vector2(
                     (float)(velocityDirection.X * Math.Cos(turn) - velocityDirection.Y * Math.Sin(turn)),
                     (float)(velocityDirection.X * Math.Sin(turn) + velocityDirection.Y * Math.Cos(turn)));
@@ -130,7 +130,7 @@ namespace XNACS1Lib
         /// </summary>
         private Vector2[] Axes()
         {
-            double angle = MathHelper.ToRadians(rotateAngle);
+            double angle = rotateAngle * Math.PI / 180;
             Vector2 widthAxis = new Vector2((float)Math.Cos(angle), (float)Math.Sin(angle));
             return new[] { widthAxis, new Vector2(-widthAxis.Y, widthAxis.X) };
         }
