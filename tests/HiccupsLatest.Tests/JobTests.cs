@@ -189,5 +189,170 @@ namespace HiccupsLatest.Tests
             }
             Assert.Equal(AmmoHandler.CurrentPieType.Standard, hero.ammoHandler.currentPie);
         }
+
+        [Fact]
+        public void PowerupGivesItsAmmoAndSelectsItsPieOnce()
+        {
+            var output = GameDriver.CaptureOutput();
+            using Game1 game = GameDriver.StartLevel(1);
+            CreatureHero hero = Game1.hero;
+
+            // Level one's first power-up gives 5 exploding pies.
+            hero.Center = new Vector2(334, 72);
+            game.Frame();
+            Assert.Equal(5, hero.ammoHandler.currentPieAmmo[(int)AmmoHandler.CurrentPieType.Exploding]);
+            Assert.Equal(AmmoHandler.CurrentPieType.Exploding, hero.ammoHandler.currentPie);
+            Assert.Contains("laughslow", output.ToString());
+            hero.Center = new Vector2(334, 72);
+            game.Frame();
+            Assert.Equal(5, hero.ammoHandler.currentPieAmmo[(int)AmmoHandler.CurrentPieType.Exploding]);
+        }
+
+        [Fact]
+        public void EnemiesPatrolHopThrowAndArePiedToDeath()
+        {
+            using Game1 game = GameDriver.StartLevel(1);
+            CreatureHero hero = Game1.hero;
+            TemplateCreature clown = Game1.EnemyList[0];
+            TemplateCreature jumper = Game1.EnemyList.OfType<CreatureClownJumping>().First();
+            Vector2 clownStart = clown.Center;
+            float jumperY = jumper.CenterY;
+
+            // The hero lands 74 units from the clown, which sets off on its patrol after three
+            // 40-frame legs (the first two end where it stands), then he walks to within 40 of it.
+            game.Frames(130);
+            Assert.DoesNotContain(TemplateCreature.Pies, p => p.Parent == clown);
+            Assert.NotEqual(clownStart, clown.Center);
+            Assert.NotEqual(jumperY, jumper.CenterY);
+            for (int i = 0; i < 50 && !TemplateCreature.Pies.Any(p => p.Parent == clown); i++)
+                game.Frame(Keys.Right);
+            Assert.Contains(TemplateCreature.Pies, p => p.Parent == clown);
+            Assert.InRange((clown.Center - hero.Center).Length(), 35, 40);
+
+            // Ducked, the hero's pies fly level into the clown.
+            for (int i = 0; i < 300 && !clown.IsDead; i++)
+                game.Frame(i % 10 == 0 ? new[] { Keys.Down, Keys.A } : new[] { Keys.Down });
+            Assert.True(clown.IsDead);
+            game.Frame();
+            Assert.DoesNotContain(clown, Game1.EnemyList);
+
+            // A clown's pie hurts the hero, who flashes, but not the clown that threw it.
+            TemplateCreature thrower = Game1.EnemyList[0];
+            hero.Center = thrower.Center + new Vector2(-3, 3);
+            int hitPoints = hero.HitPoints;
+            int clownHitPoints = thrower.HitPoints;
+            thrower.ThrowPie();
+            game.Frame();
+            Assert.Equal(hitPoints - 1, hero.HitPoints);
+            Assert.Equal(clownHitPoints, thrower.HitPoints);
+            game.Frame();
+            Assert.Equal("Hero\\Blank", hero.Texture);
+        }
+
+        [Fact]
+        public void ScoreboardFollowsTheCameraWithTheCountsAndTheCurrentPie()
+        {
+            using Game1 game = GameDriver.StartLevel(1);
+            ObjectScoreboard scoreboard = game.Get<ObjectScoreboard>("ScoreboardLeft");
+            CreatureHero hero = Game1.hero;
+            game.Frames(30);
+            game.Frames(20, Keys.Right);
+
+            Vector2 min = XNACS1Base.World.WorldMin;
+            Assert.Equal(new Vector2(min.X + 50, min.Y + 75 - 1.5f), scoreboard.Center);
+            Assert.True(scoreboard.IsInAutoDrawSet());
+            Assert.Equal("Numbers/3", scoreboard.Get<XNACS1Rectangle>("recLives").Texture);
+            Assert.Equal("Numbers/5", scoreboard.Get<XNACS1Rectangle>("recHealth").Texture);
+            Assert.Equal("Numbers/" + Game1.EnemyList.Count, scoreboard.Get<XNACS1Rectangle>("recEnemies").Texture);
+
+            ObjectAmmoDisplay ammo = scoreboard.Get<ObjectAmmoDisplay>("ammoDisplay");
+            hero.ammoHandler.AddAmmo(AmmoHandler.CurrentPieType.Three, 10);
+            game.Press(Keys.E);
+            Assert.Equal("Pies/PieThree", ammo.Texture);
+            Assert.Equal("10", ammo.Get<XNACS1Rectangle>("AmmoNumberImage").Label);
+        }
+
+        [Fact]
+        public void CompassTogglesWithAnArrowTowardTheNearestEnemy()
+        {
+            using Game1 game = GameDriver.StartLevel(1);
+            ObjectCompass compass = game.Get<ObjectCompass>("compass");
+            XNACS1Rectangle arrow = compass.Get<XNACS1Rectangle>("arrow");
+            game.Frames(30);
+            Assert.False(compass.IsInAutoDrawSet());
+
+            game.Press(Keys.Y);
+            Assert.True(compass.IsInAutoDrawSet());
+            Assert.True(arrow.IsInAutoDrawSet());
+            Vector2 toEnemy = Vector2.Normalize(Game1.nearestEnemy - Game1.hero.Center);
+            Assert.Equal(Game1.hero.Center + 8 * toEnemy, arrow.Center);
+            Assert.Same(Game1.EnemyList[0], Game1.nearestEnemyTC);
+
+            game.Press(Keys.Y);
+            Assert.False(compass.IsInAutoDrawSet());
+            Assert.False(arrow.IsInAutoDrawSet());
+        }
+
+        [Fact]
+        public void ClearingALevelShowsTheBannerThenTheNextIntroAndAfterLevelFourTheWinCard()
+        {
+            var output = GameDriver.CaptureOutput();
+            using Game1 game = GameDriver.StartLevel(3);
+            ObjectScoreboard scoreboard = game.Get<ObjectScoreboard>("ScoreboardLeft");
+            foreach (TemplateCreature enemy in Game1.EnemyList)
+                enemy.Hit(100);
+            game.Frames(2);
+            Assert.Equal("Interface/stageClearYellow", scoreboard.Texture);
+            Assert.True(scoreboard.IsInAutoDrawSet());
+            Assert.Contains("levelcomplete", output.ToString());
+
+            game.Press(Keys.Enter);
+            Assert.Equal("Backgrounds/introLevel4a", XNACS1Base.World.BackgroundTexture);
+            game.Press(Keys.Enter);
+            foreach (TemplateCreature enemy in Game1.EnemyList)
+                enemy.Hit(100);
+            game.Frames(2);
+            game.Press(Keys.Enter);
+            Assert.Equal("Backgrounds/WinScreen", XNACS1Base.World.BackgroundTexture);
+            Assert.Contains("WinMusica", output.ToString());
+
+            game.Press(Keys.Enter);
+            Assert.True(game.Get<bool>("InSplashScreen"));
+            Assert.Equal("Backgrounds/SplashBackground", XNACS1Base.World.BackgroundTexture);
+        }
+
+        [Fact]
+        public void LosingALifeRetriesTheLevelAndTheLastOneEndsTheGame()
+        {
+            using Game1 game = GameDriver.StartLevel(2);
+            CreatureHero hero = Game1.hero;
+            hero.HitPoints = 0;
+            TemplateCreature.UpdateScore = true;
+            game.Frame();
+            Assert.Equal(2, hero.Lives);
+            Assert.Equal("Backgrounds/introLevel2a", XNACS1Base.World.BackgroundTexture);
+            game.Press(Keys.Enter);
+            Assert.Equal(16, Game1.EnemyList.Count);
+            Assert.Equal(5, hero.HitPoints);
+
+            hero.Lives = 1;
+            hero.HitPoints = 0;
+            TemplateCreature.UpdateScore = true;
+            game.Frame();
+            Assert.Equal(99, game.Get<int>("CurrentLevel"));
+            Assert.Equal("Backgrounds/introLevel99a", XNACS1Base.World.BackgroundTexture);
+            game.Press(Keys.Enter);
+            Assert.True(game.Get<bool>("InSplashScreen"));
+            Assert.Equal(3, hero.Lives);
+        }
+
+        [Fact]
+        public void BackQuitsTheGame()
+        {
+            using Game1 game = GameDriver.StartLevel(1);
+            Assert.False(game.Get<bool>("_shouldExit"));
+            game.Press(Keys.Escape);
+            Assert.True(game.Get<bool>("_shouldExit"));
+        }
     }
 }
