@@ -26,7 +26,7 @@ namespace XNACS1Lib
 
         private static readonly Random random = new Random();
         // Every texture name is looked up once; a name whose image is missing is kept as null.
-        private static readonly Dictionary<string, Texture2D> textures = new Dictionary<string, Texture2D>();
+        private readonly Dictionary<string, Texture2D> textures = new Dictionary<string, Texture2D>();
 
         private SpriteBatch spriteBatch;
         private Texture2D pixel;

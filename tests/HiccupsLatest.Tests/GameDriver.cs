@@ -43,10 +43,9 @@ namespace HiccupsLatest.Tests
         }
 
         /// <summary>
-        /// From the menu: picks the level on Level Select, shows its intro and builds it; the
-        /// last frame is the one that loads the level.
+        /// From the menu: picks the level on Level Select and shows its intro card.
         /// </summary>
-        public static void EnterLevel(this Game1 game, int level)
+        public static void ShowIntro(this Game1 game, int level)
         {
             game.Press(Keys.Down);
             for (int i = 1; i < level; i++)
@@ -56,6 +55,14 @@ namespace HiccupsLatest.Tests
             }
             game.Press(Keys.Up);
             game.Press(Keys.Enter);
+        }
+
+        /// <summary>
+        /// Shows the level's intro and builds the level; the last frame is the one that loads it.
+        /// </summary>
+        public static void EnterLevel(this Game1 game, int level)
+        {
+            game.ShowIntro(level);
             game.Frame(Keys.Enter);
         }
 

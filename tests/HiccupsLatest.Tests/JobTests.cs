@@ -60,14 +60,7 @@ namespace HiccupsLatest.Tests
             for (int level = 1; level <= 4; level++)
             {
                 using Game1 game = GameDriver.Start();
-                game.Press(Keys.Down);
-                for (int i = 1; i < level; i++)
-                {
-                    game.Frames(6);
-                    game.Press(Keys.Right);
-                }
-                game.Press(Keys.Up);
-                game.Press(Keys.Enter);
+                game.ShowIntro(level);
                 Assert.Equal("Backgrounds/introLevel" + level + "a", XNACS1Base.World.BackgroundTexture);
                 Assert.True(game.Get<bool>("InLevelIntro"));
 
