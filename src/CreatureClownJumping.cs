@@ -49,7 +49,7 @@ namespace HiccupsLatest
 
         public override void Update(CreatureHero hero)
         {
-            facingRight = (this.Center.X - Game1.hero.Center.X) < 0;
+            FacingRight = (this.Center.X - Game1.hero.Center.X) < 0;
             float tmp = yScale;
             // Each frame adds only the change of the parabola -4x^2+9, so the height offset
             // follows the curve; x runs -1.5 to 1.5 in 0.1 steps, a 30-frame hop peaking 9 above

@@ -262,6 +262,20 @@ namespace HiccupsLatest.Tests
         }
 
         [Fact]
+        public void AJumpingClownThrowsTowardTheHeroOnEitherSide()
+        {
+            TemplateCreature.Pies.Clear();
+            TemplateCreature clown = new CreatureClownJumping(Vector2.Zero, 0, 0);
+            foreach (float side in new[] { 1f, -1f })
+            {
+                Game1.hero = new CreatureHero(new Vector2(20 * side, 0));
+                for (int i = 0; i < 7; i++)
+                    clown.Update(Game1.hero);
+                Assert.Equal(side, System.Math.Sign(TemplateCreature.Pies.Last().Velocity.X));
+            }
+        }
+
+        [Fact]
         public void HeroPiesGiveTheirSlotBackOnce()
         {
             AmmoHandler ammo = Ammo(out _);
