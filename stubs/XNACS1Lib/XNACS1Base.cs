@@ -90,7 +90,7 @@ namespace XNACS1Lib
         {
             GamePad.Read(pad, keys);
             UpdateWorld();
-            foreach (XNACS1Primitive primitive in XNACS1Primitive.AutoDrawSet.ToArray())
+            foreach (XNACS1Primitive primitive in XNACS1Primitive.AutoDrawSet)
             {
                 if (primitive.ShouldTravel)
                     primitive.Center += primitive.Velocity;
