@@ -141,8 +141,8 @@ namespace HiccupsLatest
                 if (GamePad.ButtonXClicked() || GamePad.ButtonStartClicked())
                 {
                     // 99 is the game-over card. Starting again goes to the menu with 3 lives. The
-                    // win card sets CurrentLevel to 0 itself, so the reset here applies only to
-                    // the 99 path.
+                    // win card sets CurrentLevel to 0 and resets the lives itself, so the reset
+                    // here applies only to the 99 path.
                     if(CurrentLevel == 99) //reset game
                     {
                         CurrentLevel = 0;
@@ -430,14 +430,16 @@ namespace HiccupsLatest
                 // next LoadNewLevel empties them.
                 World.RemoveAllFromDrawSet();
 
-                // Win music replaces the level track. Lives are not changed on this path.
+                // Win music replaces the level track.
                 PlayBackgroundAudio("WinMusica", 1f);
 
                 World.SetBackgroundTexture("Backgrounds/WinScreen");
 
                 InLevelIntro = true;
-                // The next Start on this card loads level 0, the splash menu.
+                // The next Start on this card loads level 0, the splash menu, where a new game
+                // begins with 3 lives.
                 CurrentLevel = 0;
+                hero.Lives = 3;
             }
             else//LEVEL INTRO
             {

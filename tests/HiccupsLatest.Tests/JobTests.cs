@@ -292,6 +292,7 @@ namespace HiccupsLatest.Tests
             var output = GameDriver.CaptureOutput();
             using Game1 game = GameDriver.StartLevel(3);
             ObjectScoreboard scoreboard = game.Get<ObjectScoreboard>("ScoreboardLeft");
+            Game1.hero.Lives = 1;
             foreach (TemplateCreature enemy in Game1.EnemyList)
                 enemy.Hit(100);
             game.Frames(2);
@@ -312,6 +313,7 @@ namespace HiccupsLatest.Tests
             game.Press(Keys.Enter);
             Assert.True(game.Get<bool>("InSplashScreen"));
             Assert.Equal("Backgrounds/SplashBackground", XNACS1Base.World.BackgroundTexture);
+            Assert.Equal(3, Game1.hero.Lives);
         }
 
         [Fact]
