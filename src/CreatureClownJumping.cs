@@ -66,7 +66,7 @@ namespace HiccupsLatest
             // Fires at most every 7 frames while within 40 units of the hero.
             if (pieBurnRate > 6)
             {
-                if ((this.Center - hero.Center).Length() < 40 && PieCount <= PiesMax)
+                if ((this.Center - hero.Center).Length() < 40 && PieCount < PiesMax)
                 {
                     ThrowPie();
                     pieBurnRate = 0;

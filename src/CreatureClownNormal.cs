@@ -57,8 +57,8 @@ namespace HiccupsLatest
             pieBurnRate++;
             if (pieBurnRate > 20)
             {
-                // The <= comparison lets PieCount reach PiesMax + 1 before throwing stops.
-                if ((this.Center - hero.Center).Length() < 40 && PieCount <= PiesMax)
+                // The < comparison lets PieCount reach PiesMax before throwing stops.
+                if ((this.Center - hero.Center).Length() < 40 && PieCount < PiesMax)
                 {
                     ThrowPie();
                     pieBurnRate = 0;

@@ -17,7 +17,7 @@ namespace HiccupsLatest
 {
     /// <summary>
     /// Strong enemy: 10 hit points and a 9 by 9 body; throws about every 11 frames, so up to
-    /// PiesMax + 1 = 11 pies can be out.
+    /// PiesMax = 10 pies can be out.
     /// </summary>
     class CreatureClownStrong : TemplateCreature
     {
@@ -104,7 +104,7 @@ namespace HiccupsLatest
             // if hero is close enough to bad clown, throw a pie
             if (pieBurnRate > 10)
             {
-                if ((Center - hero.Center).Length() < 40 && PieCount <= PiesMax)
+                if ((Center - hero.Center).Length() < 40 && PieCount < PiesMax)
                 {
                     ThrowPie();
                     // The counter resets only after a throw, so the clown throws on the first

@@ -112,8 +112,8 @@ namespace HiccupsLatest
             // if hero is close enough to bad clown, throw a pie
             if (pieBurnRate > 40)
             {
-                // Because the test is <=, up to PiesMax + 1 pies can be out at once, here 3.
-                if ((Center - hero.Center).Length() < 40 && PieCount <= PiesMax)
+                // Because the test is <, up to PiesMax pies can be out at once, here 2.
+                if ((Center - hero.Center).Length() < 40 && PieCount < PiesMax)
                 {
                     ThrowPie();
                     // The counter only resets after a throw, so while the hero is out of range it
