@@ -32,7 +32,7 @@ namespace HiccupsLatest
             recEnemies = new XNACS1Rectangle(new Vector2(CenterX + 21f, CenterY), 4.5f, 3.0f);
             ammoDisplay = new ObjectAmmoDisplay(new Vector2(CenterX + 35f, CenterY - 1f));
 
-            recHealth.TopOfAutoDrawSet();
+            recLives.TopOfAutoDrawSet();
             recHealth.TopOfAutoDrawSet();
             recEnemies.TopOfAutoDrawSet();
             ammoDisplay.TopOfAutoDrawSet();
