@@ -168,7 +168,7 @@ namespace HiccupsLatest
                     // Past the last type the index wraps to Standard, which always has ammo, so a
                     // right toggle from a special type returns to Standard before any later type.
                     if ((int)currentPie > currentPieAmmo.Length - 1)
-                        currentPie = (CurrentPieType)CurrentPieType.Standard;
+                        currentPie = CurrentPieType.Standard;
                     if (currentPieAmmo[(int)currentPie] > 0)
                         return;
                 } while (currentPie != CurrentPieType.Standard);
@@ -180,7 +180,7 @@ namespace HiccupsLatest
                 {
                     currentPie++;
                     if ((int)currentPie > currentPieAmmo.Length - 1)
-                        currentPie = (CurrentPieType)CurrentPieType.Standard;
+                        currentPie = CurrentPieType.Standard;
                     if (currentPieAmmo[(int)currentPie] > 0)
                         return;
                 } while ((int)currentPie != tmp);

@@ -62,7 +62,7 @@ namespace HiccupsLatest
             aim = 0.1f;
 
             // final tweaks with gravity and speed
-            Velocity *= (float)XNACS1Base.RandomFloat(0.5f, 0.7f);
+            Velocity *= XNACS1Base.RandomFloat(0.5f, 0.7f);
         }
         #endregion
 

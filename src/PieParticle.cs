@@ -77,7 +77,7 @@ namespace HiccupsLatest
             // Static gravity: each activation changes it for all particles in flight.
             Gravity = new Vector2(0, gravity);
             // Speed is randomised per activation so a burst of particles spreads out.
-            Speed = (float)XNACS1Lib.XNACS1Base.RandomFloat(2f, 2.5f);
+            Speed = XNACS1Base.RandomFloat(2f, 2.5f);
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace HiccupsLatest
             Gravity = new Vector2(0, gravity);
 
             // final tweaks with gravity and speed
-            Velocity *= (float)XNACS1Base.RandomFloat(2.25f, 2.75f);
+            Velocity *= XNACS1Base.RandomFloat(2.25f, 2.75f);
         }
         #endregion
 
