@@ -475,8 +475,8 @@ namespace HiccupsLatest
             }
 
             Vector2 polarity;
-            float changeX;
-            float changeY;
+            float halfSize;
+            float centerToEdge;
 
             Vector2 hitPoint;
             float dTotal;
@@ -510,23 +510,23 @@ namespace HiccupsLatest
 
             switch (RelativeHeroPosition) {
                 case RelativePosition.Left:
-                    changeX = Width / 2.0f;
-                    changeY = block.Left.X - Center.X;
+                    halfSize = Width / 2.0f;
+                    centerToEdge = block.Left.X - Center.X;
                     break;
 
                 case RelativePosition.Right:
-                    changeX = Width / 2.0f;
-                    changeY = Center.X - block.Right.X;
+                    halfSize = Width / 2.0f;
+                    centerToEdge = Center.X - block.Right.X;
                     break;
 
                 case RelativePosition.Above:
-                    changeX = Height / 2.0f;
-                    changeY = Center.Y - block.Top.Y;
+                    halfSize = Height / 2.0f;
+                    centerToEdge = Center.Y - block.Top.Y;
                     break;
 
                 case RelativePosition.Below:
-                    changeX = Height / 2.0f;
-                    changeY = block.Bottom.Y - Center.Y;
+                    halfSize = Height / 2.0f;
+                    centerToEdge = block.Bottom.Y - Center.Y;
                     break;
 
                 case RelativePosition.AboveLeft:
@@ -536,8 +536,8 @@ namespace HiccupsLatest
                     // right edge. Example: unit vector (0.707, 0.707) and overlap 2 gives a hit
                     // point 2 right and 2 up from Left.
                     hitPoint = block.Left + LeftVector * (dTotal / LeftVector.X);
-                    changeX = Height / 2.0f;
-                    changeY = Center.Y - hitPoint.Y;
+                    halfSize = Height / 2.0f;
+                    centerToEdge = Center.Y - hitPoint.Y;
                     break;
 
                 case RelativePosition.AboveRight:
@@ -545,27 +545,27 @@ namespace HiccupsLatest
                     // The same as AboveLeft but walking back from block.Right along the right
                     // slope, under the hero's left edge.
                     hitPoint = block.Right - RightVector * (dTotal / RightVector.X);
-                    changeX = Height / 2.0f;
-                    changeY = Center.Y - hitPoint.Y;
+                    halfSize = Height / 2.0f;
+                    centerToEdge = Center.Y - hitPoint.Y;
                     break;
 
                 case RelativePosition.BelowLeft:
                     dTotal = SideRight - block.Left.X;
                     hitPoint = block.Left + RightVector * (dTotal / RightVector.X);
-                    changeX = Height / 2.0f;
-                    changeY = hitPoint.Y - Center.Y;
+                    halfSize = Height / 2.0f;
+                    centerToEdge = hitPoint.Y - Center.Y;
                     break;
 
                 case RelativePosition.BelowRight:
                     dTotal = block.Right.X - SideLeft;
                     hitPoint = block.Right - LeftVector * (dTotal / LeftVector.X);
-                    changeX = Height / 2.0f;
-                    changeY = hitPoint.Y - Center.Y;
+                    halfSize = Height / 2.0f;
+                    centerToEdge = hitPoint.Y - Center.Y;
                     break;
 
                 default:
-                    changeX = 0.0f;
-                    changeY = 0.0f;
+                    halfSize = 0.0f;
+                    centerToEdge = 0.0f;
                     break;
             }
 
@@ -573,7 +573,7 @@ namespace HiccupsLatest
             // the push axis minus the distance from his center to the contact edge. Example: Above
             // with Height 7.5, Center.Y 12 and block.Top.Y 10 gives push 3.75 - 2 = 1.75 upward,
             // putting his bottom on 10.
-            float push = changeX - changeY;
+            float push = halfSize - centerToEdge;
 
             Center += (polarity * push);
         }
