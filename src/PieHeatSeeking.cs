@@ -79,17 +79,17 @@ namespace HiccupsLatest
             // if there is no nearest creature (in the case where all enemies are dead),
             // set the direction to the default (0, 1) // up
 
-            Vector2 N;
+            Vector2 toEnemy;
             // With no enemies left the pie aims straight up, and Normalize below never sees a zero
             // vector from this branch.
             if (nearestEnemyTC == null)
-                N = Vector2.UnitY;
+                toEnemy = Vector2.UnitY;
             else
-                N = nearestEnemyTC.Center - Center; // directional vector facing the nearest enemy
+                toEnemy = nearestEnemyTC.Center - Center; // directional vector facing the nearest enemy
 
-            // Normalize turns N into a unit vector so the dot product below gives the cosine of
-            // the angle to the target.
-            N.Normalize();
+            // Normalize turns toEnemy into a unit vector so the dot product below gives the cosine
+            // of the angle to the target.
+            toEnemy.Normalize();
 
             // spasm
             if (Timer <= 90 && Timer >= 80)
@@ -100,23 +100,23 @@ namespace HiccupsLatest
                 aim += 0.002f;
             }
 
-            Vector2 F = VelocityDirection;
+            Vector2 forward = VelocityDirection;
 
             // dot product for mathmagics
-            float angle = 180 / (float)Math.PI * (float)Math.Acos(Vector2.Dot(F, N));
+            float angle = 180 / (float)Math.PI * (float)Math.Acos(Vector2.Dot(forward, toEnemy));
 
             // if an angle larger than zero
             if (angle > .001)
             {
                 // calculate rotation direction of our previous direction
-                Vector3 ADN = new Vector3(N, 0);
-                Vector3 FV = new Vector3(F, 0);
+                Vector3 toEnemy3 = new Vector3(toEnemy, 0);
+                Vector3 forward3 = new Vector3(forward, 0);
                 // The sign of the cross product's Z says whether the target lies clockwise or
-                // anticlockwise from F.
-                Vector3 FVXADN = Vector3.Cross(FV, ADN);
+                // anticlockwise from forward.
+                Vector3 cross = Vector3.Cross(forward3, toEnemy3);
 
                 // rotate pie current angle towards new angle
-                RotateAngle += Math.Sign(FVXADN.Z) * angle * 0.1f;
+                RotateAngle += Math.Sign(cross.Z) * angle * 0.1f;
             }
 
             // kill if time is up
@@ -133,8 +133,8 @@ namespace HiccupsLatest
             if (!IsDead)
             {
                 // Decrements only on the first death, so a second call does not undercount.
-                CreatureHero H = (CreatureHero)Parent;
-                H.ammoHandler.currentPiesOnScreen--;
+                CreatureHero parent = (CreatureHero)Parent;
+                parent.ammoHandler.currentPiesOnScreen--;
             }
 
             // kill pie

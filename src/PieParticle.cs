@@ -43,11 +43,11 @@ namespace HiccupsLatest
             if (isActive)
             {
                 // rotate image direction
-                Vector2 D = Velocity;
+                Vector2 carryOver = Velocity;
                 // Velocity is read before the rotation and written back after it, so spinning the
                 // image does not change the particle's flight path.
                 RotateAngle += 3;
-                Velocity = D;
+                Velocity = carryOver;
 
                 // update timer and velocity
                 Timer--;

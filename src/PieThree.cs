@@ -68,8 +68,8 @@ namespace HiccupsLatest
             {
                 // The IsDead check makes repeated Death calls decrement currentPiesOnScreen only
                 // once.
-                CreatureHero H = (CreatureHero)Parent;
-                H.ammoHandler.currentPiesOnScreen--;
+                CreatureHero parent = (CreatureHero)Parent;
+                parent.ammoHandler.currentPiesOnScreen--;
             }
 
             // kill pie
