@@ -203,10 +203,9 @@ namespace HiccupsLatest
                         // The creature is updated before its distance is measured, so the
                         // nearest-enemy choice uses this frame's positions.
                         creature.Update(hero);
-                        Vector2 temp = hero.Center - creature.Center;
                         // Strictly less than, so when two enemies are equally close the one
                         // earlier in EnemyList is kept.
-                        if(temp.Length() < (hero.Center - nearestEnemy).Length())
+                        if((hero.Center - creature.Center).Length() < (hero.Center - nearestEnemy).Length())
                         {
                             nearestEnemy = creature.Center;
                             nearestEnemyTC = creature;
@@ -350,14 +349,14 @@ namespace HiccupsLatest
             else
             {
                 //Update everything else
-                int up = 0;
+                int remaining = 0;
                 foreach (TemplateCreature creature in EnemyList)
                 {
                     if (!creature.IsDead)
-                        up += 1;
+                        remaining += 1;
                 }
 
-                EnemiesRemaining = up;
+                EnemiesRemaining = remaining;
                 // Lives and hit points go to the HUD only on the alive path. On death the intro
                 // card replaces the play screen instead.
                 ScoreboardLeft.StatsUpdate(hero.Lives, hero.HitPoints, EnemiesRemaining);
